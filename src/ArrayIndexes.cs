@@ -1,0 +1,6 @@
+using UnityEngine;
+
+[System.Serializable]
+public class ArrayIndexes {
+    public int[] indexes;
+}
