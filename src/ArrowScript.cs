@@ -11,18 +11,18 @@ public class ArrowScript : MonoBehaviour {
 		if(Main.global_game_time > 60){enemy_speed = 0.4f;}
 		if(Main.global_game_time > 300){enemy_speed = 0.5f;}
 		
-		int test = Random.Range(0, 4);
+		int lane = Random.Range(0, 4);
 		
-		if(test == 0){
+		if(lane == 0){
 			transform.position = new Vector3(0.2473879f, transform.position.y, transform.position.z);
 		}
-		else if(test == 1){
+		else if(lane == 1){
 			transform.position = new Vector3(0.345293f, transform.position.y, transform.position.z);
 		}
-		else if(test == 2){
+		else if(lane == 2){
 			transform.position = new Vector3(0.4375805f, transform.position.y, transform.position.z);
 		}
-		else if(test == 3){
+		else if(lane == 3){
 			transform.position = new Vector3(0.5106081f, transform.position.y, transform.position.z);
 		}
 	}
