@@ -136,9 +136,9 @@ public class ArrowScript : MonoBehaviour {
 	
 	void updatescore(){
 		Main.score = Main.score + Random.Range(100,201);
-		tk2dTextMesh tmp = (tk2dTextMesh)GameObject.Find("Score").GetComponent("tk2dTextMesh");
-		tmp.text = "PLAYER1 " + Main.score.ToString("######");
-		tmp.Commit();
+		tk2dTextMesh scoreText = (tk2dTextMesh)GameObject.Find("Score").GetComponent("tk2dTextMesh");
+		scoreText.text = "PLAYER1 " + Main.score.ToString("######");
+		scoreText.Commit();
 	}
 	
 	void Update (){
