@@ -3,7 +3,6 @@ using UnityEngine;
 public class ArrowScript : MonoBehaviour {
 
 	public static float enemy_speed;
-	tk2dAnimatedSprite tmp;
 	void  Start (){
 		
 		enemy_speed = 0.25f;

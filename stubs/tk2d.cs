@@ -1,9 +1,6 @@
 // Stand-in for 2D Toolkit: text is shown on the console.
 using UnityEngine;
 
-public class tk2dAnimatedSprite {
-}
-
 public class tk2dTextMesh : Component {
 	public string text;
 
